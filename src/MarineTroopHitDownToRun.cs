@@ -252,12 +252,12 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 					Debug.DrawLine(transform.position,raycastHit.point , Color.red) ; 
 	    			Debug.DrawRay(raycastHit.point , hitPoint , Color.green) ; 
 					
-					// isZombieHit allows only one pending ZombieHitPlayer invoke at a time.
+					// isZombieHit allows only one pending SoliderHitPlayer invoke at a time.
 					// PlayAudioClip clears it.
 					if(isZombieHit == false)
 					{
 						isZombieHit = true;
-						Invoke("ZombieHitPlayer",1.3f);
+						Invoke("SoliderHitPlayer",1.3f);
 					}
 		 		}	
 			

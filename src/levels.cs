@@ -39,7 +39,7 @@ public class levels : MonoBehaviour {
 		}
 		
 		if (GUI.Button (new Rect (0.64f*Screen.width,0.28f*Screen.height,0.35f*Screen.width,0.6f*Screen.height),"1",gamelevelsSkins.customStyles[3])) {
-
+			Application.LoadLevel(4);
 		}
 		#endregion
 	
