@@ -129,7 +129,7 @@ public static class Scenes
 		}
 	}
 
-	public static GUISkin Skin(string name)
+	static GUISkin Skin(string name)
 	{
 		GUISkin skin = new GUISkin { name = name, customStyles = new GUIStyle[11] };
 		for (int i = 0; i < skin.customStyles.Length; i++)

@@ -185,9 +185,7 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 	}
 
-	public class YieldInstruction { }
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
