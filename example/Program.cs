@@ -32,9 +32,7 @@ while ((line = Console.ReadLine()) != null)
 			EngineHost.SetAxis(words[1], Number(words[2]));
 			break;
 		case "wait":
-			// Frames of 1/60 s; a frame stopped by timeScale 0 counts its 1/60 s too.
-			for (int frames = (int)Math.Ceiling(Number(words[1]) * 60 - 1e-3); frames > 0; frames--)
-				EngineHost.Frame();
+			EngineHost.Frames(Number(words[1]));
 			break;
 		case "look":
 			Console.WriteLine("level " + Application.loadedLevel);

@@ -31,10 +31,7 @@ public abstract class Play
 		EngineHost.Frame();
 	}
 
-	protected static void Wait(float seconds)
-	{
-		for (int frames = (int)Math.Ceiling(seconds * 60 - 1e-3); frames > 0; frames--) EngineHost.Frame();
-	}
+	protected static void Wait(float seconds) { EngineHost.Frames(seconds); }
 
 	protected static void Click(float x, float y)
 	{

@@ -122,6 +122,12 @@ namespace UnityEngine
 			fire = false;
 		}
 
+		/// <summary>Frames of 1/60 s for that much time; a frame stopped by timeScale 0 counts its 1/60 s too.</summary>
+		public static void Frames(float seconds)
+		{
+			for (int frames = (int)Math.Ceiling(seconds * 60 - 1e-3); frames > 0; frames--) Frame();
+		}
+
 		internal static MethodInfo Method(Type type, string name)
 		{
 			string id = type.FullName + "." + name;
