@@ -64,10 +64,7 @@ namespace UnityEngine
 
 		static void Unload()
 		{
-			foreach (GameObject g in GameObject.all) g.destroyed = true;
-			foreach (MonoBehaviour b in behaviours) b.destroyed = true;
-			GameObject.all.Clear();
-			behaviours.Clear();
+			foreach (GameObject g in GameObject.all.ToArray()) g.Remove();
 			waiting.Clear();
 			destroying.Clear();
 			levelToLoad = -1;
