@@ -47,9 +47,7 @@ while ((line = Console.ReadLine()) != null)
 // One frame; when it loads a level, the new scene's first frame too, so that it is on screen.
 static void Frame()
 {
-	int level = Application.loadedLevel;
-	EngineHost.Frame();
-	if (Application.loadedLevel != level) EngineHost.Frame();
+	if (EngineHost.Frame()) EngineHost.Frame();
 }
 
 static float Number(string word)

@@ -24,11 +24,11 @@ public static class Scenes
 		}
 		else
 		{
-			BuildLevel();
+			BuildLevel(level);
 		}
 	}
 
-	static void BuildLevel()
+	static void BuildLevel(int level)
 	{
 		new GameObject("Terrain").AddComponent<Terrain>();
 
@@ -40,7 +40,8 @@ public static class Scenes
 		GameObject soldiers = new GameObject("Soldiers");
 		GameObject hud = new GameObject("HUD");
 		Add<GamePlay>(hud).fpsController = fps;
-		Add<gameend>(hud);
+		// Stage 1's panel: it marks level1cleared and its exit loads scene 3.
+		if (level == 2) Add<gameend>(hud);
 		Add<PlayerFire2>(hud).zombieCollection = soldiers;
 
 		// A column straight ahead of the player, so that a shot straight ahead hits the nearest.

@@ -72,8 +72,8 @@ namespace UnityEngine
 
 		internal static void RequestLoad(int level) { levelToLoad = level; }
 
-		/// <summary>One frame of 1/60 s, in Unity's order.</summary>
-		public static void Frame()
+		/// <summary>One frame of 1/60 s, in Unity's order; true when it loaded a level.</summary>
+		public static bool Frame()
 		{
 			frameCount++;
 			Time.deltaTime = 1f / 60 * Time.timeScale;
@@ -112,11 +112,13 @@ namespace UnityEngine
 				}
 			}
 			destroying.Clear();
-			if (levelToLoad >= 0) Load(levelToLoad);
+			bool loading = levelToLoad >= 0;
+			if (loading) Load(levelToLoad);
 
 			click = null;
 			key = KeyCode.None;
 			fire = false;
+			return loading;
 		}
 
 		/// <summary>Frames of 1/60 s for that much time; a frame stopped by timeScale 0 counts its 1/60 s too.</summary>
