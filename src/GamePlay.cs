@@ -79,11 +79,11 @@ public class GamePlay : MonoBehaviour {
     private float clockFGMaxWidth = 0;
  
     /// <summary>
-    /// Captured once when the component is created, so these do not follow later resolution
+    /// Read from the screen in Start and on every OnGUI call, so these follow later resolution
     /// changes. DrawGamePlayGUI positions the kill label and pause button from them.
     /// </summary>
-    private float SW = Screen.width; 
-    private float SH = Screen.height;
+    private float SW; 
+    private float SH;
  
  
     private float currentHealth = 0.0f;
@@ -122,6 +122,8 @@ public class GamePlay : MonoBehaviour {
 
 	void Start()
 	{
+        SW = Screen.width;
+        SH = Screen.height;
         isRedarShowing = false;
         levelClearEscPressed = false;
         score = 0;
@@ -159,6 +161,8 @@ public class GamePlay : MonoBehaviour {
 
     void OnGUI()
 	{
+        SW = Screen.width;
+        SH = Screen.height;
 		// Enemies in range raise attack2 every frame. Only the first OnGUI call to see it counts a
 		// hit, because it clears the flag here.
 		if(MarineTroopHitDownToRun.attack2)
@@ -407,7 +411,7 @@ public class GamePlay : MonoBehaviour {
             isGamePaused = false;
             isRedarShowing = false;          
             isReadarShow = false;
-            Load();
+            StartCoroutine(Load());
             isPause = false;
 			print("Restart");
             isHideCrossOver = false;
@@ -419,7 +423,7 @@ public class GamePlay : MonoBehaviour {
             Time.timeScale = 1;
             isRedarShowing = false;
              isGamePaused = false;
-            Load();   
+            StartCoroutine(Load());   
             isHideCrossOver = false;
             isPause = false;
             Application.LoadLevel(0);   

@@ -8,8 +8,8 @@ public class PlayerFire2 : MonoBehaviour {
 	public int zombieCollectionActive;
 	public static bool goToNext;
 	public static  bool isLevel3Cleared = false;
-	private float SW = Screen.width;
-	private float SH = Screen.height;
+	private float SW;
+	private float SH;
 	public GUISkin gameCleardSkin;
 	// Use this for initialization
 	void Start () {
@@ -23,6 +23,8 @@ public class PlayerFire2 : MonoBehaviour {
 
 	void OnGUI(){
 		GUI.skin = gameCleardSkin;
+		SW = Screen.width;
+		SH = Screen.height;
 		
 		// Level counts as cleared when no CapsuleCollider remains under zombieCollection; OnGUI
 		// runs several times a frame, so this block repeats.

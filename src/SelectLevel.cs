@@ -23,8 +23,8 @@ public class SelectLevel : MonoBehaviour {
 	
 	public GUISkin gamelevelsSkins;
 
-	float SW = Screen.width;
-	float SH = Screen.height;
+	float SW;
+	float SH;
 
 	// Use this for initialization
 	void Start () 
@@ -42,8 +42,9 @@ public class SelectLevel : MonoBehaviour {
 	
 		GUI.skin = gamelevelsSkins;
 
-		// BG uses the screen size captured in SW/SH when the component was created, while the
-		// buttons read the live Screen size every frame.
+		// BG and the buttons both follow the live Screen size every frame.
+		SW = Screen.width;
+		SH = Screen.height;
 		GUI.DrawTexture( new Rect(0,0,SW,SH), BG );
 	
 		// Slots are screen fractions, five per row, each 0.15 wide at x = 0.1, 0.27, 0.44, 0.61,
@@ -51,7 +52,7 @@ public class SelectLevel : MonoBehaviour {
 		// The rows sit at 0.37 and 0.67 of the height.
 		if(GUI.Button(new Rect(0.1f*Screen.width,0.37f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[1]))//with button
 		{
-			Load();
+			StartCoroutine(Load());
 
 			// Stage N loads build index N+1, so the button order must follow the build order.
 			Application.LoadLevel(2);
@@ -64,7 +65,7 @@ public class SelectLevel : MonoBehaviour {
 
 			if(GUI.Button(new Rect(0.27f*Screen.width,0.37f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[2])){//with button
 
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(3);
 			}
@@ -78,7 +79,7 @@ public class SelectLevel : MonoBehaviour {
 		if(PlayerPrefs.GetString("level2cleared")=="true"){
 			if(GUI.Button(new Rect(0.44f*Screen.width,0.37f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[3])){//with button
 
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(4);
 			}
@@ -92,7 +93,7 @@ public class SelectLevel : MonoBehaviour {
 		{
 			if(GUI.Button(new Rect(0.61f*Screen.width,0.37f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[4])){//with button
 			
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(5);
 			}
@@ -107,7 +108,7 @@ public class SelectLevel : MonoBehaviour {
 		{
 			if(GUI.Button(new Rect(0.78f*Screen.width,0.37f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[5])){//with button
 			
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(6);
 			}
@@ -122,7 +123,7 @@ public class SelectLevel : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(0.1f*Screen.width,0.67f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[6])){//with button
 
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(7);
 			}
@@ -139,7 +140,7 @@ public class SelectLevel : MonoBehaviour {
 			// whose index matches the stage number, so the skin needs at least 11 custom styles.
 			if(GUI.Button(new Rect(0.27f*Screen.width,0.67f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),level7,gamelevelsSkins.customStyles[7])){//with button
 			
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(8);
 			}
@@ -154,7 +155,7 @@ public class SelectLevel : MonoBehaviour {
 		{
 			if(GUI.Button(new Rect(0.44f*Screen.width,0.67f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[8])){//with button
 			
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(9);
 			}
@@ -169,7 +170,7 @@ public class SelectLevel : MonoBehaviour {
 		{
 			if(GUI.Button(new Rect(0.61f*Screen.width,0.67f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[9])){//with button
 			
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(10);
 			}
@@ -184,7 +185,7 @@ public class SelectLevel : MonoBehaviour {
 		{
 			if(GUI.Button(new Rect(0.78f*Screen.width,0.67f*Screen.height,0.15f*Screen.width,0.3f*Screen.height),"",gamelevelsSkins.customStyles[10])){//with button
 			
-				Load();
+				StartCoroutine(Load());
 
 				Application.LoadLevel(11);
 			}
