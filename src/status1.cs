@@ -96,6 +96,7 @@ public class status1 : MonoBehaviour {
 		source.volume = volume ;
 		source.minDistance =20.0f;
 		source.Play(); // start the sound
+		Destroy(go, clip.length); // remove it once the clip has played
 		audio.PlayOneShot(clip,2);
 	}
 }

@@ -68,6 +68,7 @@ public class status19 : MonoBehaviour
         audioS.volume = volume;
         audioS.minDistance = 20.0f;
         audioS.Play();
+        Destroy(audioObj, clip.length);
         this.audio.PlayOneShot(clip, 2.0f);
     }
 }

@@ -68,6 +68,7 @@ public class status28 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2f);
 	}
 }

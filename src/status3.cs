@@ -82,6 +82,7 @@ public static bool ischeck3=false;
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2f);
 	}
 }

@@ -64,6 +64,7 @@ public class status31 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2f);
 	}
 }

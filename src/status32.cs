@@ -67,6 +67,7 @@ public class status32 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2f);
 	}
 }

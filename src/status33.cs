@@ -66,6 +66,7 @@ public class status33 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2f);
 	}
 }

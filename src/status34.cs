@@ -65,6 +65,7 @@ public class status34 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2f);
 	}
 }

@@ -82,6 +82,7 @@ public class status5 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance = 20;     
 		source.Play();
+		Destroy (go, clip.length);
 		audio.PlayOneShot (clip, 2.0f);
 	} 
 

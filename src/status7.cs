@@ -81,6 +81,7 @@ public class status7 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance = 20;   
 		source.Play();
+		Destroy (go, clip.length);
 		audio.PlayOneShot (clip, 2.0f);
 	} 
 

@@ -16,6 +16,7 @@ namespace UnityEngine
 
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Object> destroying = new List<Object>();
+		static readonly List<KeyValuePair<Object, double>> delayed = new List<KeyValuePair<Object, double>>();
 		static readonly List<Waiting> waiting = new List<Waiting>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static int frameCount;
@@ -67,10 +68,13 @@ namespace UnityEngine
 			foreach (GameObject g in GameObject.all.ToArray()) g.Remove();
 			waiting.Clear();
 			destroying.Clear();
+			delayed.Clear();
 			levelToLoad = -1;
 		}
 
 		internal static void RequestLoad(int level) { levelToLoad = level; }
+
+		internal static void DestroyAfter(Object obj, float seconds) { delayed.Add(new KeyValuePair<Object, double>(obj, time + seconds)); }
 
 		/// <summary>One frame of 1/60 s, in Unity's order; true when it loaded a level.</summary>
 		public static bool Frame()
@@ -102,6 +106,12 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in behaviours.ToArray())
 				if (!b.destroyed && b.enabled && b.started) Call(b, "OnGUI");
 
+			foreach (KeyValuePair<Object, double> d in delayed.ToArray())
+			{
+				if (time < d.Value) continue;
+				delayed.Remove(d);
+				destroying.Add(d.Key);
+			}
 			foreach (Object o in destroying.ToArray())
 			{
 				if (o is GameObject) ((GameObject)o).Remove();

@@ -17,13 +17,20 @@ namespace UnityEngine
 		/// <summary>The object goes at the end of the frame.</summary>
 		public static void Destroy(Object obj) { EngineHost.destroying.Add(obj); }
 
+		/// <summary>The object goes at the end of the frame in which t seconds of game time have passed.</summary>
+		public static void Destroy(Object obj, float t) { EngineHost.DestroyAfter(obj, t); }
+
 		public override string ToString() { return name; }
 	}
 
 	public class ScriptableObject : Object { }
 	public class Texture : Object { }
 	public class AnimationClip : Object { }
-	public class AudioClip : Object { }
+	public class AudioClip : Object
+	{
+		/// <summary>A blank placeholder clip holds no sound, so it lasts 0 s.</summary>
+		public float length { get { return 0; } }
+	}
 
 	public sealed class GameObject : Object
 	{
