@@ -15,8 +15,7 @@ namespace UnityEngine
 		public static readonly List<string> drawn = new List<string>();
 
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-		internal static readonly List<Object> destroying = new List<Object>();
-		static readonly List<KeyValuePair<Object, double>> delayed = new List<KeyValuePair<Object, double>>();
+		static readonly List<KeyValuePair<Object, double>> destroying = new List<KeyValuePair<Object, double>>();
 		static readonly List<Waiting> waiting = new List<Waiting>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static int frameCount;
@@ -68,13 +67,12 @@ namespace UnityEngine
 			foreach (GameObject g in GameObject.all.ToArray()) g.Remove();
 			waiting.Clear();
 			destroying.Clear();
-			delayed.Clear();
 			levelToLoad = -1;
 		}
 
 		internal static void RequestLoad(int level) { levelToLoad = level; }
 
-		internal static void DestroyAfter(Object obj, float seconds) { delayed.Add(new KeyValuePair<Object, double>(obj, time + seconds)); }
+		internal static void DestroyAfter(Object obj, float seconds) { destroying.Add(new KeyValuePair<Object, double>(obj, time + seconds)); }
 
 		/// <summary>One frame of 1/60 s, in Unity's order; true when it loaded a level.</summary>
 		public static bool Frame()
@@ -106,14 +104,11 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in behaviours.ToArray())
 				if (!b.destroyed && b.enabled && b.started) Call(b, "OnGUI");
 
-			foreach (KeyValuePair<Object, double> d in delayed.ToArray())
+			foreach (KeyValuePair<Object, double> d in destroying.ToArray())
 			{
 				if (time < d.Value) continue;
-				delayed.Remove(d);
-				destroying.Add(d.Key);
-			}
-			foreach (Object o in destroying.ToArray())
-			{
+				destroying.Remove(d);
+				Object o = d.Key;
 				if (o is GameObject) ((GameObject)o).Remove();
 				else if (o is Component && !o.destroyed)
 				{
@@ -121,7 +116,6 @@ namespace UnityEngine
 					((Component)o).Remove();
 				}
 			}
-			destroying.Clear();
 			bool loading = levelToLoad >= 0;
 			if (loading) Load(levelToLoad);
 

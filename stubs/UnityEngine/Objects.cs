@@ -15,7 +15,7 @@ namespace UnityEngine
 		public static implicit operator bool(Object o) { return o != null && !o.destroyed; }
 
 		/// <summary>The object goes at the end of the frame.</summary>
-		public static void Destroy(Object obj) { EngineHost.destroying.Add(obj); }
+		public static void Destroy(Object obj) { EngineHost.DestroyAfter(obj, 0); }
 
 		/// <summary>The object goes at the end of the frame in which t seconds of game time have passed.</summary>
 		public static void Destroy(Object obj, float t) { EngineHost.DestroyAfter(obj, t); }
