@@ -5,8 +5,8 @@ public class gameend : MonoBehaviour {
 	public GUISkin guiSkin;
 	public Texture levelcleared;
 
-	float SW = Screen.width;
-	float SH = Screen.height;
+	float SW;
+	float SH;
 	public bool islevel=true;
 
 	// Use this for initialization
@@ -21,6 +21,8 @@ public class gameend : MonoBehaviour {
 
 	void OnGUI()
 	{
+		SW = Screen.width;
+		SH = Screen.height;
 		// Shows only while the score is exactly 25. Gameplay is paused here, so both buttons
 		// restore timeScale before loading.
 		if (GamePlay.score == 25 && islevel) {
